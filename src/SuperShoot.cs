@@ -52,6 +52,7 @@ public class SuperShoot : MonoBehaviour
         RenderTexture.active = null;
         UnityEngine.Object.Destroy(render_texture);
         byte[] png_image = screenshot_image.EncodeToPNG();
+        UnityEngine.Object.Destroy(screenshot_image);
         string filename;
         filename = "Supershot" + super_shot_num + ".png";
         File.WriteAllBytes(filename, png_image);
