@@ -32,8 +32,7 @@ public class SuperShoot : MonoBehaviour
     }
     public virtual void Supershot()
     {
-        Camera camera_helper = null;
-        camera_helper = Camera.main;
+        Camera camera_helper = Camera.main;
         // With no key stored the default is 1, so the first saved supershot is numbered 2.
         super_shot_num = PlayerPrefs.GetInt("SuperShootNum", 1);
         super_shot_num++;
